@@ -149,32 +149,33 @@ namespace Muukebox
 
             // Every value read below is cast straight to int or string. Flags are stored by
             // My_SetReg as int 1 or 0 and read back as true only for 1.
-            RegistryKey objSubKey = Registry.CurrentUser.OpenSubKey(sMyRegKey);
+            RegistryKey objSubKey = Registry.CurrentUser.CreateSubKey(sMyRegKey);
             
-            this.Left        =         (int)objSubKey.GetValue("Left");          
+            this.Left        =         (int)objSubKey.GetValue("Left", this.Left);          
 
-            this.Top    =         (int)objSubKey.GetValue("Top");      
-            gValue               =         (int)objSubKey.GetValue("Volume");       
+            this.Top    =         (int)objSubKey.GetValue("Top", this.Top);      
+            this.StartPosition = FormStartPosition.Manual;    // 読み込んだ位置のまま表示する
+            gValue               =         (int)objSubKey.GetValue("Volume", axWindowsMediaPlayer1.settings.volume);       
             
             // "@SIMUL" in PlayFile marks a radio session. PlayIndex then holds the station index
             // instead of a track position.
-            gsFile       =      (string)objSubKey.GetValue("PlayFile");       
-            int iReStart = (int)objSubKey.GetValue("PlayIndex");   
+            gsFile       =      (string)objSubKey.GetValue("PlayFile", "");       
+            int iReStart = (int)objSubKey.GetValue("PlayIndex", 0);   
             
-            gbAutoPlay   = ((int)objSubKey.GetValue("AutoPlay")      == 1 ? true : false);
-            gbNoMove         = ((int)objSubKey.GetValue("NoMove")          == 1 ? true : false);
+            gbAutoPlay   = ((int)objSubKey.GetValue("AutoPlay", gbAutoPlay ? 1 : 0)      == 1 ? true : false);
+            gbNoMove         = ((int)objSubKey.GetValue("NoMove", gbNoMove ? 1 : 0)          == 1 ? true : false);
 
-            Vol.Left            =         (int)objSubKey.GetValue("Volume_Left");   
-            Vol.Top             =         (int)objSubKey.GetValue("Volume_Top");    
+            Vol.Left            =         (int)objSubKey.GetValue("Volume_Left", Vol.Left);   
+            Vol.Top             =         (int)objSubKey.GetValue("Volume_Top", Vol.Top);    
 
-            SR.Left             =         (int)objSubKey.GetValue("Simul_Left");    
-            SR.Top              =         (int)objSubKey.GetValue("Simul_Top");     
+            SR.Left             =         (int)objSubKey.GetValue("Simul_Left", SR.Left);    
+            SR.Top              =         (int)objSubKey.GetValue("Simul_Top", SR.Top);     
             
-            gbAutoFit        = ((int)objSubKey.GetValue("AutoFit")         == 1 ? true : false);
-            gbDispVolume        = ((int)objSubKey.GetValue("DispVolume")         == 1 ? true : false);
-            gbEndless        = ((int)objSubKey.GetValue("Endless")         == 1 ? true : false);
-            gbAllFileHist    = ((int)objSubKey.GetValue("AllFileHist")     == 1 ? true : false);
-            gbTopMost        = ((int)objSubKey.GetValue("TopMost")         == 1 ? true : false);
+            gbAutoFit        = ((int)objSubKey.GetValue("AutoFit", gbAutoFit ? 1 : 0)         == 1 ? true : false);
+            gbDispVolume        = ((int)objSubKey.GetValue("DispVolume", gbDispVolume ? 1 : 0)         == 1 ? true : false);
+            gbEndless        = ((int)objSubKey.GetValue("Endless", gbEndless ? 1 : 0)         == 1 ? true : false);
+            gbAllFileHist    = ((int)objSubKey.GetValue("AllFileHist", gbAllFileHist ? 1 : 0)     == 1 ? true : false);
+            gbTopMost        = ((int)objSubKey.GetValue("TopMost", gbTopMost ? 1 : 0)         == 1 ? true : false);
             TopMost = gbTopMost;
             objSubKey.Close();
             
@@ -195,6 +196,9 @@ namespace Muukebox
             {
                 cnt.Cursor = Cursors.Default;
             }
+
+            // データのフォルダー
+            Directory.CreateDirectory(Path.GetDirectoryName(SIMUL_HIST));
 
             // サイマルラジオ
             // 再生履歴
@@ -500,7 +504,7 @@ namespace Muukebox
                     {
                         axWindowsMediaPlayer1.currentPlaylist.appendItem(axWindowsMediaPlayer1.newMedia(strFile));
 
-                        int index = strFile.LastIndexOf(@"\");
+                        int index = strFile.LastIndexOf(Path.DirectorySeparatorChar);
                         aryTitle.Add(strFile.Substring(index + 1));
                         aryFile.Add(strFile);
                         axWindowsMediaPlayer1.currentPlaylist.name = "MyPlayList";
