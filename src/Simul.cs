@@ -66,12 +66,12 @@ namespace Muukebox
                         btn.Text = s[1];
                         btn.Tag = aryUrl.Count;
                         btn.ForeColor = Color.White;
+                        btn.BackColor = Color.DimGray;
                         btn.FlatStyle = FlatStyle.Flat;
-                        btn.TextAlign = ContentAlignment.MiddleLeft;
-                        btn.SetBounds(2, y, 180, 21);
+                        btn.SetBounds(2, y, 180, 24);
                         btn.Click += new EventHandler(this.btnStation_Click);
                         panel1.Controls.Add(btn);
-                        y += 21;
+                        y += 24;
                         btnStation.Add(btn);
                         aryUrl.Add(s[2]);
                     }

@@ -204,4 +204,23 @@ namespace Muukebox.Tests
             t.Start();
         }
     }
+
+    // 各テストは一度も動かしていないマシンから始め、画面を閉じて終わる
+    public class Fixture : IDisposable
+    {
+        protected Muukebox f;
+
+        public Fixture()
+        {
+            H.Fresh();
+            H.Error = null;
+        }
+
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed) f.Close();
+            Assert.True(H.Until(() => !H.Window("Muukebox")));
+            Assert.Null(H.Error);
+        }
+    }
 }

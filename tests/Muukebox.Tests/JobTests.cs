@@ -10,23 +10,8 @@ using Xunit;
 namespace Muukebox.Tests
 {
     // JOBS.md の仕事ごとに一つ
-    public class JobTests : IDisposable
+    public class JobTests : Fixture
     {
-        Muukebox f;
-
-        public JobTests()
-        {
-            H.Fresh();
-            H.Error = null;
-        }
-
-        public void Dispose()
-        {
-            if (f != null && !f.IsDisposed) f.Close();
-            Assert.True(H.Until(() => !H.Window("Muukebox")));
-            Assert.Null(H.Error);
-        }
-
         string[] Mp3(params string[] names)
         {
             return names.Select(n => { string p = Path.Combine(H.Dir, n); File.WriteAllText(p, ""); return p; }).ToArray();
