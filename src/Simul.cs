@@ -34,16 +34,10 @@ namespace Muukebox
             InitializeComponent();
 
             ArrayList aryLine = new ArrayList(File.ReadAllLines(STATION_DATA, Encoding.UTF8));
-            if (File.Exists(UserData.USER_DATA))
+            foreach (string line in UserData.ReadStations())
             {
-                foreach (string line in File.ReadAllText(UserData.USER_DATA, Encoding.GetEncoding("Shift_JIS")).Split(new char[] { '\n' }))
-                {
-                    if (line != "")
-                    {
-                        aryLine.Add("12\t" + line);
-                        gbUserData = true;
-                    }
-                }
+                aryLine.Add("12\t" + line);
+                gbUserData = true;
             }
 
             // 地域ごとにラベルと放送局のボタンを並べる

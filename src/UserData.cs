@@ -15,17 +15,21 @@ namespace Muukebox
         // ユーザーが追加した放送局 (1行に 放送局名 TAB URL)
         public static string USER_DATA = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), @"CyteVex\Muukebox\UserData.dat");
 
+        // 保存した放送局の行 (サイマルラジオの画面も読む)
+        public static string[] ReadStations()
+        {
+            if (!File.Exists(USER_DATA))
+            {
+                return new string[0];
+            }
+            return File.ReadAllText(USER_DATA, Encoding.GetEncoding("Shift_JIS")).Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         private void UserData_Load(object sender, EventArgs e)
         {
-            if (File.Exists(USER_DATA))
+            foreach (string line in ReadStations())
             {
-                foreach (string line in File.ReadAllText(USER_DATA, Encoding.GetEncoding("Shift_JIS")).Split(new char[] { '\n' }))
-                {
-                    if (line != "")
-                    {
-                        dataGridView1.Rows.Add(line.Split(new char[] { '\t' }));
-                    }
-                }
+                dataGridView1.Rows.Add(line.Split(new char[] { '\t' }));
             }
         }
 
