@@ -76,7 +76,7 @@ namespace Muukebox
         private const int VALUE_MAX = 100;
         private const int MENU_ITEM = 3;
 
-        private const int AREA = 12;
+        private const int AREA = 13;
 
         // 位置を自動設定
         private bool gbAutoFit = true;
@@ -314,7 +314,6 @@ namespace Muukebox
 
                 }
 
-                this.contextMenuStrip2.Items.AddRange(items);
                 switch (area)
                 {
                     case 0:

@@ -184,6 +184,12 @@ namespace Muukebox
             this.Visible = false;
         }
 
+        // 放送局の画面でのキー操作はメインの画面と同じにする
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return this.Owner.PreProcessMessage(ref msg);
+        }
+
         private void Simul_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)

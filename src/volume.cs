@@ -20,6 +20,12 @@ namespace Muukebox
             ((Muukebox)this.Owner).axWindowsMediaPlayer1.settings.volume = trackBar1.Value;
         }
 
+        // 音量の画面でのキー操作はメインの画面と同じにする
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return this.Owner.PreProcessMessage(ref msg);
+        }
+
         private void volume_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)

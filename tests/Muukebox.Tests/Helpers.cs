@@ -79,6 +79,13 @@ namespace Muukebox.Tests
             return (bool)Call(f, "ProcessCmdKey", new Message(), k);
         }
 
+        // キーボードを持つ画面のコントロールに押されたキー (WM_KEYDOWN) を渡す
+        public static void KeyOn(Control c, Keys k)
+        {
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+            c.PreProcessMessage(ref m);
+        }
+
         public static ToolStripMenuItem Menu(Muukebox f, string name)
         {
             return Get<ToolStripMenuItem>(f, name);

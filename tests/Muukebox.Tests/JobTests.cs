@@ -177,10 +177,15 @@ namespace Muukebox.Tests
             Assert.False(vol.Visible);
             Assert.True(H.Key(f, Keys.Up));
             Assert.True(vol.Visible);
-            Assert.Equal(31, f.axWindowsMediaPlayer1.settings.volume);
+            H.KeyOn(vol.trackBar1, Keys.Up);
+            H.KeyOn(vol.trackBar1, Keys.Up);
+            H.KeyOn(vol.trackBar1, Keys.Down);
+            Assert.Equal(32, f.axWindowsMediaPlayer1.settings.volume);
+            H.KeyOn(vol.trackBar1, Keys.Escape);
+            Assert.False(vol.Visible);
             f.Close();
             f = H.Start();
-            Assert.Equal(31, f.axWindowsMediaPlayer1.settings.volume);
+            Assert.Equal(32, f.axWindowsMediaPlayer1.settings.volume);
         }
 
         [Fact]
@@ -247,11 +252,12 @@ namespace Muukebox.Tests
             Assert.True(H.Playing(f));
             Assert.Equal("http://kanto.radio.example/stream", f.axWindowsMediaPlayer1.URL);
             Assert.True(H.Until(() => f.lblTitle.Text == "関東　サンプルFM関東"));
-            H.Key(f, Keys.Right);
+            H.KeyOn(f.SR.btnStation[3], Keys.Right);
             Assert.Equal(4, f.SR.get_index());
-            H.Key(f, Keys.Return);
-            H.Key(f, Keys.Prior);
+            H.KeyOn(f.SR.btnStation[3], Keys.Return);
+            H.KeyOn(f.SR.btnStation[3], Keys.Prior);
             Assert.Equal(3, f.SR.get_index());
+            Assert.Equal(13, H.Get<ContextMenuStrip>(f, "contextMenuStrip2").Items.Count);
             H.Menu(f, "北海道ToolStripMenuItem").DropDownItems[0].PerformClick();
             Assert.Equal(0, f.SR.get_index());
             Assert.Equal(new object[] { "北海道　サンプルFM北海道", "東海　サンプルFM東海" }, f.arySimulHist.ToArray());
@@ -259,7 +265,7 @@ namespace Muukebox.Tests
             H.Call(f, "contextMenuStrip1_Opening", menu, new CancelEventArgs());
             menu.Items.Cast<ToolStripItem>().First(i => i.Text == "東海　サンプルFM東海").PerformClick();
             Assert.Equal(4, f.SR.get_index());
-            H.Key(f, Keys.Space);
+            H.KeyOn(f.SR.btnStation[3], Keys.Space);
             Assert.True(H.Until(() => f.axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsStopped));
             f.SR.btnClose.PerformClick();
             Assert.False(f.SR.Visible || f.gbSimul);
@@ -296,6 +302,9 @@ namespace Muukebox.Tests
             Assert.True(f.SR.gbUserData && H.Menu(f, "拡張ToolStripMenuItem").Enabled);
             Assert.Equal(f.SR.giSA_First[12], f.SR.giSA_Last[12]);
             Assert.Equal("追加局", f.SR.btnStation[f.SR.giSA_First[12]].Text);
+            H.Menu(f, "拡張ToolStripMenuItem").DropDownItems[0].PerformClick();
+            Assert.Equal("http://added.example/live", f.axWindowsMediaPlayer1.URL);
+            Assert.Equal("追加局", f.arySimulHist[0]);
         }
 
         [Fact]
