@@ -23,6 +23,8 @@ namespace Muukebox.Tests
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\CyteVex\Muukebox", false);
             if (Directory.Exists(Data)) Directory.Delete(Data, true);
+            // Mono のファイル ダイアログが前の実行で保存したフォルダー (消えていると開く前にメッセージが出る)
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
         }
