@@ -313,6 +313,7 @@ namespace Muukebox
                     }
 
                 }
+                items = Array.FindAll(items, item => item != null);     // 題名の空いた枠は除く
 
                 switch (area)
                 {
@@ -439,6 +440,7 @@ namespace Muukebox
                 {
                     filenames3[i] = (string)arrayFile[i];
                 }
+                if (filenames3.Length == 0) return;     // 空のフォルダーなら何もしない
 
 
 
@@ -531,6 +533,7 @@ namespace Muukebox
 						int index0;
 						int index1;
 						int refCount = 0;
+						String sTitle = null;     // 次の<ref>の題名
 						while (objReaderAsx.Peek() > -1)
 						{
 							String line = objReaderAsx.ReadLine();
@@ -545,18 +548,20 @@ namespace Muukebox
 							String url = null;
 							String lineU = strline.ToUpper();
 							if (lineU.IndexOf("</ASX>") != -1) break;
+							// プレイリスト全体の題名は曲の題名にしない
+							if (lineU.IndexOf("<ENTRY") != -1) sTitle = null;
 
 							// <title>
 							index0 = lineU.IndexOf("<TITLE>");
-							if (index0 != -1)
+							index1 = lineU.IndexOf("</TITLE>");
+							if (index0 != -1 && index1 != -1)
 							{
-								index1 = lineU.IndexOf("</TITLE>");
 								// 7 is the length of "<TITLE>". For "<title>Song</title>" index0
-								// is 0 and the title is characters 7 to 11. The closing tag must
-								// be on the same line.
+								// is 0 and the title is characters 7 to 11. A title whose closing
+								// tag is on a later line is skipped.
 								String s1 = strline.Substring(index0+7, index1-(index0+7));
 								textBox1.Text = textBox1.Text + s1 + "\r\n";
-                                aryTitle.Add(s1); 
+                                sTitle = s1;
 							}
 
 							// <ref>
@@ -572,7 +577,9 @@ namespace Muukebox
 								url = str1[1];
 
 								axWindowsMediaPlayer1.currentPlaylist.appendItem(axWindowsMediaPlayer1.newMedia(url));
+                                aryTitle.Add(sTitle ?? url.Substring(url.LastIndexOfAny(new char[] { '/', '\\' }) + 1));     // 題名がなければファイル名
                                 aryFile.Add(url); 
+                                sTitle = null;
 
 								refCount++;
 							}
@@ -720,6 +727,7 @@ namespace Muukebox
             if (gbSimul)
             {
                 SR.play_prev();
+                return;
             }
             else
             {

@@ -69,13 +69,13 @@ namespace Muukebox.Tests
         public void Job04_OpenPlaylist_AsxOnly_EntitiesUndone()
         {
             f = H.Start();
-            string asx = Asx("list.asx", "<entry><title>R&amp;B &lt;1&gt;</title>\n<ref href = \"x&amp;y.mp3\" />\n</entry>\n<title>Two</title>\n<ref href = \"z.mp3\" />\n");
+            string asx = Asx("list.asx", "<title>List</title>\n<entry><title>R&amp;B &lt;1&gt;</title>\n<ref href = \"x&amp;y.mp3\" />\n</entry>\n<title>Two</title>\n<ref href = \"z.mp3\" />\n<entry><ref href = \"w.mp3\" />\n</entry>\n");
             int filters = 0;
             H.OnDialog(d => { filters = d.Controls.OfType<ComboBox>().First(c => c.Text.StartsWith("ASX")).Items.Count; H.Pick(d, asx); });
             H.Menu(f, "open_ToolStripMenuItem").PerformClick();
             Assert.True(H.Playing(f));
             Assert.Equal(1, filters);
-            Assert.Equal(new object[] { "R&B <1>", "Two" }, f.aryTitle.ToArray());
+            Assert.Equal(new object[] { "R&B <1>", "Two", "w.mp3" }, f.aryTitle.ToArray());
             Assert.Equal("x&y.mp3", H.Get<ArrayList>(f, "aryFile")[0]);
             Assert.Equal("list", f.axWindowsMediaPlayer1.currentPlaylist.name);
         }
@@ -102,6 +102,9 @@ namespace Muukebox.Tests
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(H.Dir, "sub"), Path.Combine(H.Dir, "top.mp3") });
             H.Call(f, "muukebox_DragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.True(H.Playing(f));
+            Assert.Equal(3, f.axWindowsMediaPlayer1.currentPlaylist.count);
+            data = new DataObject(DataFormats.FileDrop, new[] { Directory.CreateDirectory(Path.Combine(H.Dir, "empty")).FullName });
+            H.Call(f, "muukebox_DragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.Equal(3, f.axWindowsMediaPlayer1.currentPlaylist.count);
         }
 
@@ -245,7 +248,8 @@ namespace Muukebox.Tests
         public void Job14_Radio_WindowKeysMenusHistoryAndClose()
         {
             f = H.Start();
-            Open(Mp3("a.mp3"));
+            Open(Asx("r.asx", "<ref href = \"a.mp3\" />\n<ref href = \"b.mp3\" />\n"));
+            H.Key(f, Keys.Right);
             H.Key(f, Keys.F9);
             Assert.True(f.SR.Visible);
             f.SR.btnStation[3].PerformClick();
@@ -254,6 +258,8 @@ namespace Muukebox.Tests
             Assert.True(H.Until(() => f.lblTitle.Text == "関東　サンプルFM関東"));
             H.KeyOn(f.SR.btnStation[3], Keys.Right);
             Assert.Equal(4, f.SR.get_index());
+            H.KeyOn(f.SR.btnStation[3], Keys.Left);
+            H.KeyOn(f.SR.btnStation[3], Keys.Right);
             H.KeyOn(f.SR.btnStation[3], Keys.Return);
             H.KeyOn(f.SR.btnStation[3], Keys.Prior);
             Assert.Equal(3, f.SR.get_index());
@@ -269,7 +275,7 @@ namespace Muukebox.Tests
             Assert.True(H.Until(() => f.axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsStopped));
             f.SR.btnClose.PerformClick();
             Assert.False(f.SR.Visible || f.gbSimul);
-            Assert.Equal("a.mp3", f.aryTitle[0]);
+            Assert.Equal(1, f.GetListIndex());
         }
 
         [Fact]
@@ -298,9 +304,11 @@ namespace Muukebox.Tests
             H.Menu(f, "userDataToolStripMenuItem").PerformClick();
             Assert.True(H.Until(() => f.IsDisposed, 20000));
             H.CloseOther();
+            File.AppendAllText(Path.Combine(H.Data, "UserData.dat"), "\n\thttp://noname.example/live");
             f = H.Start();
             Assert.True(f.SR.gbUserData && H.Menu(f, "拡張ToolStripMenuItem").Enabled);
-            Assert.Equal(f.SR.giSA_First[12], f.SR.giSA_Last[12]);
+            Assert.Equal(f.SR.giSA_First[12] + 1, f.SR.giSA_Last[12]);
+            Assert.Single(H.Menu(f, "拡張ToolStripMenuItem").DropDownItems);
             Assert.Equal("追加局", f.SR.btnStation[f.SR.giSA_First[12]].Text);
             H.Menu(f, "拡張ToolStripMenuItem").DropDownItems[0].PerformClick();
             Assert.Equal("http://added.example/live", f.axWindowsMediaPlayer1.URL);
