@@ -262,7 +262,7 @@ namespace Muukebox
                 {
                     // When the saved station index is beyond the station list, autoplay is turned
                     // off rather than starting an unknown station.
-                    if (SR.aryUrl.Count < iReStart)
+                    if (SR.aryUrl.Count <= iReStart)
                     {
                         gbAutoPlay = false;
                     }

@@ -313,6 +313,9 @@ namespace Muukebox.Tests
             H.Menu(f, "拡張ToolStripMenuItem").DropDownItems[0].PerformClick();
             Assert.Equal("http://added.example/live", f.axWindowsMediaPlayer1.URL);
             Assert.Equal("追加局", f.arySimulHist[0]);
+            f.Close();
+            File.Delete(Path.Combine(H.Data, "UserData.dat"));
+            Assert.Equal("0", H.RunOther()["AutoPlay"]);
         }
 
         [Fact]
