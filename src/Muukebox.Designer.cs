@@ -160,7 +160,7 @@ namespace Muukebox
             this.btnExit.Size = new System.Drawing.Size(16, 16);
             this.btnExit.TabIndex = 10;
             this.btnExit.UseVisualStyleBackColor = false;
-            this.btnExit.Click += new System.EventHandler(this.bntnExit_Click);
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // btnVolume
             // 

@@ -306,9 +306,9 @@ namespace Muukebox
                         // Only the text before the first comma is used. Anything up to and
                         // including the first full-width space is dropped; with no such space
                         // IndexOf gives -1 and the whole part is kept.
-                        String[] stitle = sTitle.Split(new char[] { ',' });
-                        int iZenkaku = stitle[0].IndexOf('　');
-                        items[index].Text = stitle[0].Substring(iZenkaku + 1);
+                        String[] aryTitlePart = sTitle.Split(new char[] { ',' });
+                        int iZenkaku = aryTitlePart[0].IndexOf('　');
+                        items[index].Text = aryTitlePart[0].Substring(iZenkaku + 1);
                         items[index].Click += new EventHandler(this.contextMenu_SimulOnly);
                     }
 
@@ -1050,7 +1050,7 @@ namespace Muukebox
                 SetPlayHist(ofd.FileNames[0]);
             }
         }
-        private void bntnExit_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
 
             // アプリケーションの終了
@@ -1166,9 +1166,9 @@ namespace Muukebox
 
         private void save_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TitleEdit StitleEdit = new TitleEdit();
+            TitleEdit objTitleEdit = new TitleEdit();
 
-            DialogResult dr = StitleEdit.ShowDialog(this);
+            DialogResult dr = objTitleEdit.ShowDialog(this);
             if (dr == DialogResult.OK)
             {
                 // プレイリストを保存されるダイアログを開く
@@ -1188,7 +1188,7 @@ namespace Muukebox
                     DispTitle(true);
                 }
             }
-            StitleEdit.Dispose();
+            objTitleEdit.Dispose();
         }
 
         private void MakePlayList(String filename)
@@ -1491,20 +1491,20 @@ namespace Muukebox
             string s = tsi.Name;
 
             int now = GetListIndex();
-            int thi = Int32.Parse(s);
+            int target = Int32.Parse(s);
 
             // Moves by repeated next or previous calls, so going from 1 to 4 calls next() three
             // times.
-            if (now < thi)
+            if (now < target)
             {
-                for (int i = now; i < thi; i++)
+                for (int i = now; i < target; i++)
                 {
                     axWindowsMediaPlayer1.Ctlcontrols.next();
                 }
             }
             else 
             {
-                for (int i = thi; i < now; i++)
+                for (int i = target; i < now; i++)
                 {
                     axWindowsMediaPlayer1.Ctlcontrols.previous();
                 }
