@@ -235,10 +235,7 @@ namespace Muukebox
             string[] args = System.Environment.GetCommandLineArgs();
             // Counts all arguments including the program path at [0], so more than one means a
             // file was passed.
-            foreach (String h in args)
-            {
-                giArgs++;
-            }
+            giArgs = args.Length;
             
             String[] strArray1 = { "xxx" };
 
@@ -384,8 +381,7 @@ namespace Muukebox
 
         public void ReStart()
         {
-            String[] strArray = { "xxx" };
-            strArray[0] = gReStart.playlist;
+            String[] strArray = { gReStart.playlist };
             if (strArray[0] != null)
             {
                 OpenPlayFile(strArray);
@@ -835,8 +831,7 @@ namespace Muukebox
             {
                 // Volume is stored only outside simul mode, so a radio session keeps the previous
                 // stored value.
-                int vol = axWindowsMediaPlayer1.settings.volume;
-                objSubKey.SetValue("Volume",        vol);
+                objSubKey.SetValue("Volume",        axWindowsMediaPlayer1.settings.volume);
 
                 // プレイリスト機能で作成したらプレイリストを残す
                 if (axWindowsMediaPlayer1.currentPlaylist.name == "MyPlayList")
@@ -1620,7 +1615,7 @@ namespace Muukebox
                 {
                     // Station changes take effect only at the next launch, hence the offer to
                     // restart.
-                    System.Diagnostics.Process p = System.Diagnostics.Process.Start("ReStart.exe");
+                    System.Diagnostics.Process.Start("ReStart.exe");
                 }
             }
         }
