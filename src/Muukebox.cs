@@ -604,8 +604,7 @@ namespace Muukebox
         {
             switch (e.newState)
             {
-                // WMP play-state numbers: 1 stopped, 2 paused, 3 playing, 8 media ended.
-                case 1:		    // Stop
+                case (int)WMPLib.WMPPlayState.wmppsStopped:
                     lblDummy.Focus();
                     if (gbSimul)
                     {
@@ -619,7 +618,7 @@ namespace Muukebox
                     }
                     break;
 
-                case 3:		    // Play
+                case (int)WMPLib.WMPPlayState.wmppsPlaying:
                     if (gbSimul)
                     {
                         btnPlaySimul.Visible = false;
@@ -642,15 +641,15 @@ namespace Muukebox
                     lblDummy.Focus();
                     break;
 
-                case 2:		    // Paused
+                case (int)WMPLib.WMPPlayState.wmppsPaused:
                     btnPlay.Visible = true;
                     lblDummy.Focus();
                     btnPause.Visible = false;
                     break;
 
-                // WMP state 8 is media ended. With endless on and not in simul mode, the one-shot
-                // timer calls play() again about two seconds later.
-                case 8:		    // read end
+                // With endless on and not in simul mode, the one-shot timer calls play() again
+                // about two seconds later.
+                case (int)WMPLib.WMPPlayState.wmppsMediaEnded:
                     btnPlay.Visible = true;
                     btnPause.Visible = false;
                     lblDummy.Focus();
@@ -665,8 +664,8 @@ namespace Muukebox
 
             // The tray shows the stop icon only when paused, or when stopped in simul mode. A
             // stopped file keeps the play icon.
-            if (e.newState == 2 ||
-                (gbSimul && e.newState == 1))
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsPaused ||
+                (gbSimul && e.newState == (int)WMPLib.WMPPlayState.wmppsStopped))
             {
                 notifyIcon1.Icon = global::Muukebox.Properties.Resources.StopIcon;
             }
