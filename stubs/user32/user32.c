@@ -1,5 +1,5 @@
 /* スタブ: user32.dll の FindWindow / PostMessage の代わり (Program.Main が使う分だけ)。
-   Mono は DllImport("User32.dll") を Muukebox.exe の横の libUser32.so / libuser32.so として探す。
+   Mono は DllImport("User32.dll") を App.config の dllmap で、"user32.dll" はそのまま Muukebox.exe の横の libuser32.so として探す。
    X のトップレベルウィンドウを名前で探し、WM_CLOSE は閉じるボタンと同じ WM_DELETE_WINDOW で伝える。 */
 #include <X11/Xlib.h>
 #include <stdint.h>
